@@ -17,7 +17,7 @@ public class TemplateTests {
 		XmlDocument instanceXml = new XmlDocument();
 		instanceXml.LoadXml("<Instance><Definition AttributesPrefix=\"Cus\"><Attribute Name=\"CusId\" Description=\"CusName\"/><Attribute Name=\"CusAttName\" Description=\"CusAttDescription\"/></Definition></Instance>");
 		XmlDocument settingsXml = new XmlDocument();
-		settingsXml.LoadXml("<Settings><Suffix Key=\"Other\" Value=\"X\"/><Suffix Key=\"DefinitionAttributes\" Value=\"Grp\"/></Settings>");
+		settingsXml.LoadXml("<Settings><Suffix Key=\"Other\" Value=\"X\"/><Suffix Key=\"DefinitionAttributes\" Value=\"Grp\"/><Suffix Key=\"Last\" Value=\"Y\"/></Settings>");
 		ITemplateInterface template = (ITemplateInterface)TemplatesClassesFactory.GetTemplateInstance("DefinitionAttributeSubtypeGroup");
 		template.PropertiesObject["Instance"] = new PatternInstance { Model = new KBModel { PatternSettings = settingsXml }, PatternPart = new KBObjectPart(instanceXml) };
 		template.PropertiesObject["Element"] = new PatternInstanceElement { InternalPath = "/Instance/Definition/Attribute[2]" };
