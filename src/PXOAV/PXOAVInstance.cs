@@ -33,10 +33,10 @@ namespace PuntoExe.Patterns.PXOAV {
 
 	public class AttributeElement {
 		public AttributeElement(XmlElement node) {
-			NameName = node.GetAttribute("Name");
+			Name = new AttributeReference(node.GetAttribute("Name"));
 			Description = new AttributeReference(node.GetAttribute("Description"));
 		}
-		public string NameName { get; private set; }
+		public AttributeReference Name { get; private set; }
 		public AttributeReference Description { get; private set; }
 	}
 

@@ -122,14 +122,14 @@ namespace Artech.TemplateEngine {
 			string key = "DefinitionAttributes";
 			string subtypePrefix = GlobalOAVConfig.Config.Suffix(key, definitionPrefix);
 
-			string nameSubtype = subtypePrefix + elementInModel.NameName;
+			string nameSubtype = subtypePrefix + elementInModel.Name.Name;
 			string descriptionSubtype = subtypePrefix + elementInModel.Description.Name;
 			this.Write(writer, "<Part type=\"");
 			this.Write(writer, PartType.GroupStructure);
 			this.Write(writer, "\">   \r\n	<Subtype>\r\n			<Name>");
 			this.Write(writer, nameSubtype);
 			this.Write(writer, "</Name>\r\n			<Supertype>");
-			this.Write(writer, elementInModel.NameName);
+			this.Write(writer, elementInModel.Name.Name);
 			this.Write(writer, "</Supertype>		\r\n	</Subtype>\r\n	<Subtype>\r\n			<Name>");
 			this.Write(writer, descriptionSubtype);
 			this.Write(writer, "</Name>\r\n			<Supertype>");
